@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace Reaper
+{
+    /// <summary>
+    /// Extension and parsing helpers for reading project files into ReaperProject objects.
+    /// </summary>
+    public static class Helper
+    {
+        /// <summary>
+        /// Keeps only letters, digits, '.' and '_', so quotes, spaces and signs are dropped;
+        /// "\"-1.5\"" becomes "1.5", which is why parsed positions can never be negative.
+        /// </summary>
+        public static string GetCleanString(this string dirtyString)
+        {
+            return new string(
+                (from p in dirtyString
+                 where char.IsLetterOrDigit(p) || p == '.' || p == '_'
+                 select p).ToArray());
+        }
+
+        /// <summary>
+        /// Builds a ReaperProject from a project file; any missing NAME, POSITION or LENGTH line
+        /// throws instead of being skipped.
+        /// </summary>
+        public static ReaperProject ParseReaperProject(string path)
+        {
+            //get content from file
+            var project = new ReaperProject("4.13");
+            string content;
+            // FileMode.Open throws if the file does not exist; the file is read fully before any
+            // parsing starts.
+            using (var stream = new FileStream(path, FileMode.Open))
+            {
+                using (var reader = new StreamReader(stream))
+                {
+                    content = reader.ReadToEnd();
+                }
+            }
+
+            //make array from contnet
+            string[] splitedConent = content.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+
+            //get markers
+            string[] markersString = splitedConent.Where(p => p.Contains("MARKER")).ToArray();
+            // Replaces the list the constructor made, so markers from the file are the only ones
+            // kept.
+            project.Markers = new List<ReaperMarker>();
+            // Each marker line is read by space position: field 2 is the position and field 3 the
+            // name, so a name containing spaces keeps only its first word.
+            for (int i = 0; i < markersString.Length; i++)
+            {
+                project.Markers.Add(new ReaperMarker
+                {
+                    Name = markersString[i].Trim().Split(' ')[3],
+                    Position = Double.Parse(markersString[i].Trim().Split(' ')[2])
+                });
+            }
+
+            //get tracks
+            string[] splittedContend = content.Split('<');
+            // The content is cut at every '<', so each piece starts with a block tag such as
+            // TRACK, ITEM or SOURCE.
+            for (int i = 0; i < splittedContend.Length; i++)
+            {
+                // Only the first space-separated word picks the case; pieces whose tag runs
+                // straight into a line break fall through unmatched here.
+                switch (splittedContend[i].Split(' ')[0].ToUpper())
+                {
+                    //get info about reaper project
+                    case "REAPER_PROJECT":
+                        // The third token of the header is taken as the version, with its quotes
+                        // removed.
+                        project.ReaperVersion = splittedContend[i]
+                            .Split(new char[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)[2]
+                            .Replace("\"", "");
+                        break;
+                    //get info about tracks
+                    case "TRACK":
+                        ReaperTrack track = new ReaperTrack();
+                        // Splitting on "\n" first leaves a trailing '\r' on lines with CRLF
+                        // endings.
+                        string[] trackProperyArr = splittedContend[i].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                        // FirstOrDefault returns null when no line holds NAME, and the next line
+                        // then throws.
+                        string nameProp = trackProperyArr.FirstOrDefault(p => p.Contains("NAME"));
+
+                        // Any track whose name line holds "shouted" in any case is SHOUTED; every
+                        // other track is SPOKEN.
+                        if (nameProp.ToUpper().Contains("SHOUTED"))
+                        {
+                            track.ProjectionType = "SHOUTED";
+                        }
+                        else
+                        {
+                            track.ProjectionType = "SPOKEN";
+                        }
+
+                        // Only the first word of the name is kept, so "Lead Vocal" becomes "Lead".
+                        track.Name = nameProp
+                            .Trim()
+                            .Split(' ')[1]
+                            .Replace("\"", string.Empty);
+
+
+                        //get information about CLIPS into TRACK
+                        while (i + 1 < splittedContend.Length && splittedContend[i + 1].Split(' ')[0].ToUpper() != "TRACK")
+                        {
+                            // This loop consumes every following piece up to the next TRACK, so
+                            // the outer loop resumes at that TRACK.
+                            i++;
+                            ReaperTrack.Clip currentClip = null;
+                            // Pieces are split on line breaks too, because an ITEM tag is usually
+                            // followed directly by a newline.
+                            if (splittedContend[i].Split(' ', '\r', '\n')[0].ToUpper().Equals("ITEM"))
+                            {
+                                currentClip = new ReaperTrack.Clip();
+                                string[] itemProperyArr = splittedContend[i].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+
+                                currentClip.ClipName = itemProperyArr
+                                    .FirstOrDefault(p => p.Contains("NAME"))
+                                    .Trim()
+                                    .Split(' ')[1];
+                                // Cleaning strips the quotes and any characters outside the kept
+                                // set from the clip name.
+                                currentClip.ClipName = currentClip.ClipName.GetCleanString();
+                                currentClip.Position =
+                                    Double.Parse(
+                                        itemProperyArr.FirstOrDefault(p => p.Contains("POSITION")).Trim().Split(' ')[1].GetCleanString());
+                                currentClip.Length =
+                                    Double.Parse(
+                                        itemProperyArr.FirstOrDefault(p => p.Contains("LENGTH")).Trim().Split(' ')[1].GetCleanString());
+                            }
+                            //get clip file path
+                            if (currentClip != null && i + 1 < splittedContend.Length)
+                            {
+                                // The source path is expected in the piece right after the ITEM;
+                                // other sub-blocks in between leave SourceWave null.
+                                string[] sourceWaveProperyArr = splittedContend[i + 1].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                                // Compares the whole first line, so a trailing '\r' or extra words
+                                // after "SOURCE WAVE" prevent the match.
+                                if (sourceWaveProperyArr[0].ToUpper() == "SOURCE WAVE")
+                                {
+                                    currentClip.SourceWave = sourceWaveProperyArr
+                                        .FirstOrDefault(p => p.Contains("FILE"))
+                                        .Trim()
+                                        .Split(' ')[1].Replace("\"", string.Empty);
+                                }
+                            }
+                            if (currentClip != null)
+                            {
+                                track.Clips.Add(currentClip);
+                            }
+                        }
+                        // The track is added after all its clips are gathered.
+                        project.Tracks.Add(track);
+                        break;
+                }
+            }
+            return project;
+        }
+    }
+}
