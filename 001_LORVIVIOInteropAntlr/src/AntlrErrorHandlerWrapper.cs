@@ -24,5 +24,16 @@ namespace LORVIVIO.Interop.Antlr
             }
             _handler = handler;
         }
+
+        /// <summary>
+        /// Hands a syntax error reported by Antlr on to the wrapped error handler
+        /// </summary>
+        public override void SyntaxError([NotNull] IRecognizer recognizer, [Nullable] IToken offendingSymbol, int line, int charPositionInLine, [NotNull] string msg, [Nullable] RecognitionException e)
+        {
+            ICharStream input = offendingSymbol.InputStream;
+            string[] lines = input.GetText(Interval.Of(0, input.Size - 1)).Split('\n');
+            string inputLine = lines[line - 1].TrimEnd('\r');
+            _handler.SyntaxError(new AntlrSyntaxError(inputLine, new AntlrSymbol(offendingSymbol), new AntlrPosition(offendingSymbol), msg));
+        }
     }
 }
