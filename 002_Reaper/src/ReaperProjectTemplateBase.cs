@@ -11,25 +11,15 @@ namespace Reaper
     /// </summary>
     public class ReaperProjectTemplateBase
     {
-        private readonly StringBuilder generationEnvironment = new StringBuilder();
-        private readonly CompilerErrorCollection errors = new CompilerErrorCollection();
-        private readonly ToStringInstanceHelper toStringHelper = new ToStringInstanceHelper();
-
         /// <summary>
         /// The text generated so far
         /// </summary>
-        protected StringBuilder GenerationEnvironment
-        {
-            get { return generationEnvironment; }
-        }
+        protected StringBuilder GenerationEnvironment { get; } = new StringBuilder();
 
         /// <summary>
         /// Errors met while generating
         /// </summary>
-        public CompilerErrorCollection Errors
-        {
-            get { return errors; }
-        }
+        public CompilerErrorCollection Errors { get; } = new CompilerErrorCollection();
 
         /// <summary>
         /// Parameters handed to the template
@@ -39,17 +29,14 @@ namespace Reaper
         /// <summary>
         /// Turns the values written into text
         /// </summary>
-        public ToStringInstanceHelper ToStringHelper
-        {
-            get { return toStringHelper; }
-        }
+        public ToStringInstanceHelper ToStringHelper { get; } = new ToStringInstanceHelper();
 
         /// <summary>
         /// Appends text to the generated output
         /// </summary>
         public void Write(string textToAppend)
         {
-            generationEnvironment.Append(textToAppend);
+            GenerationEnvironment.Append(textToAppend);
         }
 
         /// <summary>
