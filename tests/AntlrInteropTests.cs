@@ -38,7 +38,7 @@ namespace Tests
             ISyntaxError error = Assert.Single(handler.Errors);
             Assert.Equal("b = 2 3;", error.InputLine);
             Assert.Equal("3", error.Symbol.Name);
-            Assert.Equal(new uint[] { 2, 14, 2, 14 },
+            Assert.Equal(new uint[] { 2, 6, 2, 6 },
                 new[] { error.Position.StartLine, error.Position.StartColumn, error.Position.EndLine, error.Position.EndColumn });
             Assert.Equal("extraneous input '3' expecting ';'", error.Message);
         }
@@ -58,10 +58,14 @@ namespace Tests
         [Fact]
         public void PositionOfRuleSpansFromItsFirstToItsLastToken()
         {
-            var position = new AntlrPosition(Parse("a = 1;\nb = a\n  + 2;", new RecordingHandler()).assignment(1));
+            AssignmentsParser.ProgramContext program = Parse("a = 1;\nb = a\n  + 2;\n", new RecordingHandler());
+            var position = new AntlrPosition(program.assignment(1));
+            var untilEof = new AntlrPosition(program);
 
-            Assert.Equal(new uint[] { 2, 7, 3, 18 },
+            Assert.Equal(new uint[] { 2, 0, 3, 5 },
                 new[] { position.StartLine, position.StartColumn, position.EndLine, position.EndColumn });
+            Assert.Equal(new uint[] { 1, 0, 4, 0 },
+                new[] { untilEof.StartLine, untilEof.StartColumn, untilEof.EndLine, untilEof.EndColumn });
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Reaper;
@@ -18,7 +19,7 @@ namespace Tests
 
         private static ReaperTrack.Clip Clip(string name, double position, double length)
         {
-            return new ReaperTrack.Clip { ClipName = name, Position = position, Length = length, SourceWave = "audio/" + name };
+            return new ReaperTrack.Clip { ClipName = name, Position = position, Length = length, SourceWave = "my audio/" + name };
         }
 
         private static ReaperProject SaveAndParse(ReaperProject project)
@@ -38,16 +39,25 @@ namespace Tests
         [Fact]
         public void SavedProjectParsesBackTheSame()
         {
-            var project = new ReaperProject(new[] { Track("Narrator", Clip("one.wav", 0.5, 4.25), Clip("two.wav", 6, 1.125)), Track("Empty") }, "5.98");
+            var project = new ReaperProject(new[] { Track("Lead Vocal", Clip("one.wav", 0.5, 4.25), Clip("two.wav", 6, 1.125)), Track("Empty") }, "5.98");
             project.Markers.Add(new ReaperMarker { Name = "Intro", Position = 1.5 });
-            project.Markers.Add(new ReaperMarker { Name = "End", Position = 12 });
-
-            ReaperProject read = SaveAndParse(project);
+            project.Markers.Add(new ReaperMarker { Name = "Verse one", Position = 12 });
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            ReaperProject read;
+            try
+            {
+                read = SaveAndParse(project);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
             Assert.Equal("5.98", read.ReaperVersion);
-            Assert.Equal(new[] { "Intro 1.5", "End 12" }, read.Markers.Select(p => p.Name + " " + p.Position));
-            Assert.Equal(new[] { "Narrator", "Empty" }, read.Tracks.Select(p => p.Name));
-            Assert.Equal(new[] { "one.wav 0.5 4.25 audio/one.wav", "two.wav 6 1.125 audio/two.wav" },
+            Assert.Equal(new[] { "Intro 1.5", "Verse one 12" }, read.Markers.Select(p => p.Name + " " + p.Position));
+            Assert.Equal(new[] { "Lead Vocal", "Empty" }, read.Tracks.Select(p => p.Name));
+            Assert.Equal(new[] { "one.wav 0.5 4.25 my audio/one.wav", "two.wav 6 1.125 my audio/two.wav" },
                 read.Tracks[0].Clips.Select(p => p.ClipName + " " + p.Position + " " + p.Length + " " + p.SourceWave));
             Assert.Empty(read.Tracks[1].Clips);
         }
@@ -77,7 +87,7 @@ namespace Tests
             {
                 int at = Array.IndexOf(lines, "NAME \"" + folder.Key.Name + "\"");
                 ReaperTrack.Clip clip = folder.Value[0].Clips[0];
-                Assert.Equal(new[] { "ISBUS 1 1", ">", "<TRACK", "NAME \"" + folder.Value[0].Name + "\"", "ISBUS \"0 0\"", "<ITEM",
+                Assert.Equal(new[] { "ISBUS 1 1", ">", "<TRACK", "NAME \"" + folder.Value[0].Name + "\"", "ISBUS 0 0", "<ITEM",
                     "NAME \"" + clip.ClipName + "\"", "POSITION " + clip.Position, "LENGTH " + clip.Length, "<SOURCE WAVE",
                     "FILE \"" + clip.SourceWave + "\"" }, lines.Skip(at + 1).Take(11));
             }

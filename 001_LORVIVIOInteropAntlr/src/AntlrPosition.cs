@@ -1,3 +1,4 @@
+using System;
 using Antlr4.Runtime;
 using LORVIVIO.Base.Language;
 
@@ -16,11 +17,11 @@ namespace LORVIVIO.Interop.Antlr
             // Line and column both come from the one token, so a token position always starts and
             // ends on the same line.
             StartLine = (uint)token.Line;
-            // StartIndex and StopIndex are character offsets into the whole input, not columns
-            // within the line; a missing offset of -1 wraps to uint.MaxValue.
-            StartColumn = (uint)token.StartIndex;
+            // Columns count from 0 within the line; the end column is that of the token's last
+            // character, or the start column for an empty token such as EOF.
+            StartColumn = (uint)token.Column;
             EndLine = (uint)token.Line;
-            EndColumn = (uint)token.StopIndex;
+            EndColumn = (uint)(token.Column + Math.Max(token.StopIndex - token.StartIndex, 0));
         }
 
         /// <summary>
@@ -31,9 +32,9 @@ namespace LORVIVIO.Interop.Antlr
             // Start and Stop must both be set; a rule that stopped before consuming its last token
             // can leave Stop null and throw here.
             StartLine = (uint)context.Start.Line;
-            StartColumn = (uint)context.Start.StartIndex;
+            StartColumn = (uint)context.Start.Column;
             EndLine = (uint)context.Stop.Line;
-            EndColumn = (uint)context.Stop.StopIndex;
+            EndColumn = (uint)(context.Stop.Column + Math.Max(context.Stop.StopIndex - context.Stop.StartIndex, 0));
         }
 
         /// <summary>

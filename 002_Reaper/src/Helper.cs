@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -33,7 +34,7 @@ namespace Reaper
             string content;
             // FileMode.Open throws if the file does not exist; the file is read fully before any
             // parsing starts.
-            using (var stream = new FileStream(path, FileMode.Open))
+            using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 using (var reader = new StreamReader(stream))
                 {
@@ -50,13 +51,13 @@ namespace Reaper
             // kept.
             project.Markers = new List<ReaperMarker>();
             // Each marker line is read by space position: field 2 is the position and field 3 the
-            // name, so a name containing spaces keeps only its first word.
+            // name, which REAPER quotes when it holds spaces.
             for (int i = 0; i < markersString.Length; i++)
             {
                 project.Markers.Add(new ReaperMarker
                 {
-                    Name = markersString[i].Trim().Split(' ')[3],
-                    Position = Double.Parse(markersString[i].Trim().Split(' ')[2])
+                    Name = markersString[i].Trim().Split(' ')[3].StartsWith("\"") ? markersString[i].Split('"')[1] : markersString[i].Trim().Split(' ')[3],
+                    Position = Double.Parse(markersString[i].Trim().Split(' ')[2], CultureInfo.InvariantCulture)
                 });
             }
 
@@ -99,10 +100,10 @@ namespace Reaper
                             track.ProjectionType = "SPOKEN";
                         }
 
-                        // Only the first word of the name is kept, so "Lead Vocal" becomes "Lead".
+                        // Everything after NAME is the name, so "Lead Vocal" stays whole.
                         track.Name = nameProp
                             .Trim()
-                            .Split(' ')[1]
+                            .Split(new[] { ' ' }, 2)[1]
                             .Replace("\"", string.Empty);
 
 
@@ -123,16 +124,16 @@ namespace Reaper
                                 currentClip.ClipName = itemProperyArr
                                     .FirstOrDefault(p => p.Contains("NAME"))
                                     .Trim()
-                                    .Split(' ')[1];
+                                    .Split(new[] { ' ' }, 2)[1];
                                 // Cleaning strips the quotes and any characters outside the kept
                                 // set from the clip name.
                                 currentClip.ClipName = currentClip.ClipName.GetCleanString();
                                 currentClip.Position =
                                     Double.Parse(
-                                        itemProperyArr.FirstOrDefault(p => p.Contains("POSITION")).Trim().Split(' ')[1].GetCleanString());
+                                        itemProperyArr.FirstOrDefault(p => p.Contains("POSITION")).Trim().Split(' ')[1].GetCleanString(), CultureInfo.InvariantCulture);
                                 currentClip.Length =
                                     Double.Parse(
-                                        itemProperyArr.FirstOrDefault(p => p.Contains("LENGTH")).Trim().Split(' ')[1].GetCleanString());
+                                        itemProperyArr.FirstOrDefault(p => p.Contains("LENGTH")).Trim().Split(' ')[1].GetCleanString(), CultureInfo.InvariantCulture);
                             }
                             //get clip file path
                             if (currentClip != null && i + 1 < splittedContend.Length)
@@ -147,7 +148,7 @@ namespace Reaper
                                     currentClip.SourceWave = sourceWaveProperyArr
                                         .FirstOrDefault(p => p.Contains("FILE"))
                                         .Trim()
-                                        .Split(' ')[1].Replace("\"", string.Empty);
+                                        .Split(new[] { ' ' }, 2)[1].Replace("\"", string.Empty);
                                 }
                             }
                             if (currentClip != null)

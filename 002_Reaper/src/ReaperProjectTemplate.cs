@@ -50,14 +50,14 @@ namespace Reaper {
             
             #line default
             #line hidden
-            this.Write(" ");
+            this.Write(" \"");
             
             #line 11 "C:\Users\telnonor\source\repos\Reaper\Reaper\ReaperProjectTemplate.tt"
             this.Write(this.ToStringHelper.ToStringWithCulture(marker.Name));
             
             #line default
             #line hidden
-            this.Write("\r\n ");
+            this.Write("\"\r\n ");
             
             #line 12 "C:\Users\telnonor\source\repos\Reaper\Reaper\ReaperProjectTemplate.tt"
  }

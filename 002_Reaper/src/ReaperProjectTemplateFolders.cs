@@ -53,14 +53,14 @@ namespace Reaper {
             
             #line default
             #line hidden
-            this.Write(" ");
+            this.Write(" \"");
             
             #line 11 "C:\Users\telnonor\source\repos\Reaper\Reaper\ReaperProjectTemplateFolders.tt"
             this.Write(this.ToStringHelper.ToStringWithCulture(marker.Name));
             
             #line default
             #line hidden
-            this.Write("\r\n ");
+            this.Write("\"\r\n ");
             
             #line 12 "C:\Users\telnonor\source\repos\Reaper\Reaper\ReaperProjectTemplateFolders.tt"
  }
@@ -99,15 +99,14 @@ namespace Reaper {
             
             #line default
             #line hidden
-            this.Write("\"\r\n\t\tISBUS \"");
+            this.Write("\"\r\n\t\tISBUS ");
             
             #line 22 "C:\Users\telnonor\source\repos\Reaper\Reaper\ReaperProjectTemplateFolders.tt"
-            // The subtrack's ISBUS value is written inside quotes.
             this.Write(this.ToStringHelper.ToStringWithCulture(subtrack.ISBUS));
             
             #line default
             #line hidden
-            this.Write("\"\r\n\t    ");
+            this.Write("\r\n\t    ");
             
             #line 23 "C:\Users\telnonor\source\repos\Reaper\Reaper\ReaperProjectTemplateFolders.tt"
  foreach(var ic in subtrack.Clips) {
