@@ -42,40 +42,40 @@ namespace Reaper
                 }
             }
 
-            //make array from contnet
-            string[] splitedConent = content.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            //make array of lines from content
+            string[] contentLines = content.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
             //get markers
-            string[] markersString = splitedConent.Where(p => p.Contains("MARKER")).ToArray();
+            string[] markerLines = contentLines.Where(p => p.Contains("MARKER")).ToArray();
             // Replaces the list the constructor made, so markers from the file are the only ones
             // kept.
             project.Markers = new List<ReaperMarker>();
             // Each marker line is read by space position: field 2 is the position and field 3 the
             // name, which REAPER quotes when it holds spaces.
-            for (int i = 0; i < markersString.Length; i++)
+            for (int i = 0; i < markerLines.Length; i++)
             {
                 project.Markers.Add(new ReaperMarker
                 {
-                    Name = markersString[i].Trim().Split(' ')[3].StartsWith("\"") ? markersString[i].Split('"')[1] : markersString[i].Trim().Split(' ')[3],
-                    Position = Double.Parse(markersString[i].Trim().Split(' ')[2], CultureInfo.InvariantCulture)
+                    Name = markerLines[i].Trim().Split(' ')[3].StartsWith("\"") ? markerLines[i].Split('"')[1] : markerLines[i].Trim().Split(' ')[3],
+                    Position = Double.Parse(markerLines[i].Trim().Split(' ')[2], CultureInfo.InvariantCulture)
                 });
             }
 
             //get tracks
-            string[] splittedContend = content.Split('<');
+            string[] contentBlocks = content.Split('<');
             // The content is cut at every '<', so each piece starts with a block tag such as
             // TRACK, ITEM or SOURCE.
-            for (int i = 0; i < splittedContend.Length; i++)
+            for (int i = 0; i < contentBlocks.Length; i++)
             {
                 // Only the first space-separated word picks the case; pieces whose tag runs
                 // straight into a line break fall through unmatched here.
-                switch (splittedContend[i].Split(' ')[0].ToUpper())
+                switch (contentBlocks[i].Split(' ')[0].ToUpper())
                 {
                     //get info about reaper project
                     case "REAPER_PROJECT":
                         // The third token of the header is taken as the version, with its quotes
                         // removed.
-                        project.ReaperVersion = splittedContend[i]
+                        project.ReaperVersion = contentBlocks[i]
                             .Split(new char[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)[2]
                             .Replace("\"", "");
                         break;
@@ -84,10 +84,10 @@ namespace Reaper
                         ReaperTrack track = new ReaperTrack();
                         // Splitting on "\n" first leaves a trailing '\r' on lines with CRLF
                         // endings.
-                        string[] trackProperyArr = splittedContend[i].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                        string[] trackPropertyArr = contentBlocks[i].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                         // FirstOrDefault returns null when no line holds NAME, and the next line
                         // then throws.
-                        string nameProp = trackProperyArr.FirstOrDefault(p => p.Contains("NAME"));
+                        string nameProp = trackPropertyArr.FirstOrDefault(p => p.Contains("NAME"));
 
                         // Any track whose name line holds "shouted" in any case is SHOUTED; every
                         // other track is SPOKEN.
@@ -108,7 +108,7 @@ namespace Reaper
 
 
                         //get information about CLIPS into TRACK
-                        while (i + 1 < splittedContend.Length && splittedContend[i + 1].Split(' ')[0].ToUpper() != "TRACK")
+                        while (i + 1 < contentBlocks.Length && contentBlocks[i + 1].Split(' ')[0].ToUpper() != "TRACK")
                         {
                             // This loop consumes every following piece up to the next TRACK, so
                             // the outer loop resumes at that TRACK.
@@ -116,12 +116,12 @@ namespace Reaper
                             ReaperTrack.Clip currentClip = null;
                             // Pieces are split on line breaks too, because an ITEM tag is usually
                             // followed directly by a newline.
-                            if (splittedContend[i].Split(' ', '\r', '\n')[0].ToUpper().Equals("ITEM"))
+                            if (contentBlocks[i].Split(' ', '\r', '\n')[0].ToUpper().Equals("ITEM"))
                             {
                                 currentClip = new ReaperTrack.Clip();
-                                string[] itemProperyArr = splittedContend[i].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                                string[] itemPropertyArr = contentBlocks[i].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-                                currentClip.ClipName = itemProperyArr
+                                currentClip.ClipName = itemPropertyArr
                                     .FirstOrDefault(p => p.Contains("NAME"))
                                     .Trim()
                                     .Split(new[] { ' ' }, 2)[1];
@@ -130,22 +130,22 @@ namespace Reaper
                                 currentClip.ClipName = currentClip.ClipName.GetCleanString();
                                 currentClip.Position =
                                     Double.Parse(
-                                        itemProperyArr.FirstOrDefault(p => p.Contains("POSITION")).Trim().Split(' ')[1].GetCleanString(), CultureInfo.InvariantCulture);
+                                        itemPropertyArr.FirstOrDefault(p => p.Contains("POSITION")).Trim().Split(' ')[1].GetCleanString(), CultureInfo.InvariantCulture);
                                 currentClip.Length =
                                     Double.Parse(
-                                        itemProperyArr.FirstOrDefault(p => p.Contains("LENGTH")).Trim().Split(' ')[1].GetCleanString(), CultureInfo.InvariantCulture);
+                                        itemPropertyArr.FirstOrDefault(p => p.Contains("LENGTH")).Trim().Split(' ')[1].GetCleanString(), CultureInfo.InvariantCulture);
                             }
                             //get clip file path
-                            if (currentClip != null && i + 1 < splittedContend.Length)
+                            if (currentClip != null && i + 1 < contentBlocks.Length)
                             {
                                 // The source path is expected in the piece right after the ITEM;
                                 // other sub-blocks in between leave SourceWave null.
-                                string[] sourceWaveProperyArr = splittedContend[i + 1].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                                string[] sourceWavePropertyArr = contentBlocks[i + 1].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                                 // Compares the whole first line, so a trailing '\r' or extra words
                                 // after "SOURCE WAVE" prevent the match.
-                                if (sourceWaveProperyArr[0].ToUpper() == "SOURCE WAVE")
+                                if (sourceWavePropertyArr[0].ToUpper() == "SOURCE WAVE")
                                 {
-                                    currentClip.SourceWave = sourceWaveProperyArr
+                                    currentClip.SourceWave = sourceWavePropertyArr
                                         .FirstOrDefault(p => p.Contains("FILE"))
                                         .Trim()
                                         .Split(new[] { ' ' }, 2)[1].Replace("\"", string.Empty);
